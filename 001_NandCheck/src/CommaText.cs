@@ -1,8 +1,9 @@
 using System;
 using System.Text;
 using System.IO;
+using Galvefen;
 
-namespace NandCheck
+namespace NetTools
 {
 	public enum EnumPlaySound
 	{

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Diagnostics;
 using Microsoft.Win32;
+using NandCheck;
 
 namespace RecoverySetting
 {

@@ -339,7 +339,7 @@ namespace UtilMain
             checkBox_RetryPowerDownDuringRecovery.Checked = false;
 
             // Only the presence of each flag file matters; its contents are never read.
-            if (isSdFileExistCheck("_ArsUse_.ars"))
+            if (isSdFileExistCheck("_ARSUSE_.ARS"))
                 checkBox_UseAutoRecoverySDImage.Checked = true;
             bOldAutoRecoverySDImage = checkBox_UseAutoRecoverySDImage.Checked;
 

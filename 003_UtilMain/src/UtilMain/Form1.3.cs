@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Microsoft.Win32;
-using StaticVariable;   // for SystemInfo.
-using OpenNETCF.IO;
 using System.IO;
-using OpenNETCF.WindowsCE;
 using System.Net.NetworkInformation;
 using Galvefen;
-using TRACE_CON = Galvefen.TraceConsole;
 
 namespace UtilMain
 {
@@ -402,7 +398,7 @@ namespace UtilMain
             }
             // The presence of this empty marker file on the card turns auto recovery on; its
             // contents are never written.
-            sSDFileFolder += "\\_ArsUse_.ars";
+            sSDFileFolder += "\\_ARSUSE_.ARS";
 
             if (checkBox_UseAutoRecoverySDImage.Checked)
             {

@@ -1,0 +1,111 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>The stand-in device of stubs/device.sh, and the windows' controls as a user meets them.</summary>
+    static class Device
+    {
+        public const string Card = "/dev/shm/StorageCard0";
+        public const string ToolsLogFile = "/Tools/tools.log";
+
+        static string Script()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "stubs/device.sh")))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "stubs/device.sh");
+        }
+
+        static void Run(string sArgs)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("bash", "\"" + Script() + "\" " + sArgs);
+            info.UseShellExecute = false;
+            Process.Start(info).WaitForExit();
+        }
+
+        /// <summary>Lays out the device with an empty card in the slot and an empty tools log.</summary>
+        public static void Insert()
+        {
+            Run("");
+            foreach (string sDir in Directory.GetDirectories(Card))
+                Directory.Delete(sDir, true);
+            foreach (string sFile in Directory.GetFiles(Card))
+                File.Delete(sFile);
+            File.Delete(ToolsLogFile);
+        }
+
+        public static void Remove()
+        {
+            Run("nocard");
+        }
+
+        /// <summary>Waits a while for a device program to log sExpected; returns the log.</summary>
+        public static string ToolsLog(string sExpected)
+        {
+            string sLog = "";
+            for (int i = 0; i < 30; i++)
+            {
+                sLog = File.Exists(ToolsLogFile) ? File.ReadAllText(ToolsLogFile) : "";
+                if (sExpected.Length > 0 && sLog.Contains(sExpected))
+                    break;
+                Thread.Sleep(100);
+            }
+            return sLog;
+        }
+
+        public static T Find<T>(Form form, string sName) where T : Control
+        {
+            return (T)form.Controls.Find(sName, true)[0];
+        }
+
+        /// <summary>Shows the tab page that holds the control, as a user would, then clicks it.</summary>
+        public static void Click(Form form, string sName)
+        {
+            Control control = form.Controls.Find(sName, true)[0];
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+            }
+            Application.DoEvents();
+            ((Button)control).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next window that opens (a dialog or message box) from a timer.</summary>
+        public static void Answer(Action<Form> action)
+        {
+            int nOpen = Application.OpenForms.Count;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                if (Application.OpenForms.Count <= nOpen)
+                    return;
+                timer.Stop();
+                action(Application.OpenForms[Application.OpenForms.Count - 1]);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box or dialog with the button of that text.</summary>
+        public static void AnswerButton(string sText)
+        {
+            Answer(delegate (Form form)
+            {
+                foreach (Control control in form.Controls)
+                {
+                    if (control is Button && control.Text == sText)
+                    {
+                        ((Button)control).PerformClick();
+                        return;
+                    }
+                }
+            });
+        }
+    }
+}
