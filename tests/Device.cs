@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -18,6 +19,12 @@ namespace Tests
             while (!File.Exists(Path.Combine(dir.FullName, "stubs/device.sh")))
                 dir = dir.Parent;
             return Path.Combine(dir.FullName, "stubs/device.sh");
+        }
+
+        static Device()
+        {
+            // RecoverySetting starts explorer.exe by name, from /Windows.
+            Environment.SetEnvironmentVariable("PATH", "/Windows:" + Environment.GetEnvironmentVariable("PATH"));
         }
 
         static void Run(string sArgs)
@@ -62,6 +69,12 @@ namespace Tests
             return (T)form.Controls.Find(sName, true)[0];
         }
 
+        /// <summary>Ticks or clears a check box as a click does (Mono's Checked setter raises no CheckStateChanged).</summary>
+        public static void Check(Form form, string sName, bool bChecked)
+        {
+            Find<CheckBox>(form, sName).CheckState = bChecked ? CheckState.Checked : CheckState.Unchecked;
+        }
+
         /// <summary>Shows the tab page that holds the control, as a user would, then clicks it.</summary>
         public static void Click(Form form, string sName)
         {
@@ -80,14 +93,16 @@ namespace Tests
         public static void Answer(Action<Form> action)
         {
             int nOpen = Application.OpenForms.Count;
+            int nShownTicks = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
-                if (Application.OpenForms.Count <= nOpen)
+                // A file dialog fills its view from another thread for a while after it shows.
+                if (Application.OpenForms.Count <= nOpen || !Application.OpenForms[nOpen].Visible || ++nShownTicks < 3)
                     return;
                 timer.Stop();
-                action(Application.OpenForms[Application.OpenForms.Count - 1]);
+                action(Application.OpenForms[nOpen]);
             };
             timer.Start();
         }
@@ -106,6 +121,35 @@ namespace Tests
                     }
                 }
             });
+        }
+        /// <summary>Answers the next file dialog with the file sPath and its Open button.</summary>
+        public static void AnswerFile(string sPath)
+        {
+            Answer(delegate (Form form)
+            {
+                foreach (Control control in form.Controls)
+                {
+                    if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = sPath;
+                }
+                foreach (Control control in form.Controls)
+                {
+                    if (control is Button && control.Text == "Open")
+                        ((Button)control).PerformClick();
+                }
+            });
+        }
+
+        /// <summary>Answers the next message box with OK and hands back its text.</summary>
+        public static string[] AnswerMessage()
+        {
+            string[] sText = new string[1];
+            Answer(delegate (Form form)
+            {
+                sText[0] = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Close();
+            });
+            return sText;
         }
     }
 }
