@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -55,6 +56,30 @@ namespace Tests
                 Thread.Sleep(100);
             }
             return sLog;
+        }
+
+        /// <summary>Runs the action; returns what the board stand-in printed to standard output meanwhile.</summary>
+        public static string Board(Action action)
+        {
+            TextWriter oldOut = Console.Out;
+            StringWriter writer = new StringWriter();
+            Console.SetOut(writer);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(oldOut);
+            }
+            return writer.ToString();
+        }
+
+        /// <summary>The text of a message box (Mono keeps it in the form's msgbox_text).</summary>
+        public static string MessageText(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? "" : (string)field.GetValue(box);
         }
 
         public static T Find<T>(Form form, string sName) where T : Control

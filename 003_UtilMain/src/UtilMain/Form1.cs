@@ -308,9 +308,13 @@ namespace UtilMain
 				{
 					if (openFlag)
 						addOneListViewItem(runStr, openStr, cmdStr, sleepStr, cmdFlag, sleepFlag);
+					// Each field is reset per section, so a CmdLine or Sleep value is never
+					// carried into a section that lacks it. The string still holds the old value,
+					// but the false flag makes addOneListViewItem write an empty column instead.
+					openFlag = false; cmdFlag = false; sleepFlag = false;
 					// At most ten sections are read. The check runs after the previous entry is
 					// flushed, so the tenth section is still added, and reading stops at the
-					// eleventh header.
+					// eleventh header (its flags already reset, so the tenth is not added twice).
 					if (index >= 10)
 						break;
 
@@ -321,11 +325,6 @@ namespace UtilMain
 						runStr = "[AutoRun]";
 					else
 						runStr = string.Format("[AutoRun{0}]", index+1);
-
-					// Each field is reset per section, so a CmdLine or Sleep value is never
-					// carried into a section that lacks it. The string still holds the old value,
-					// but the false flag makes addOneListViewItem write an empty column instead.
-					openFlag = false; cmdFlag = false; sleepFlag = false;
 
 					index++;
 				}
