@@ -26,7 +26,7 @@ for name in /Tools/PowerReset /Tools/LcdOff /Tools/MoviePlayer /Tools/MusicPlaye
 	/Windows/ctlpnl /Windows/explorer; do
 	cat > "$name.exe" <<'EOS'
 #!/bin/sh
-echo "$(basename "$0") $*" >> /Tools/tools.log
+printf '%s\n' "$(basename "$0") $*" >> /Tools/tools.log
 exec </dev/null >/dev/null 2>&1
 sleep 20
 EOS

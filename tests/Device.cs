@@ -81,13 +81,6 @@ namespace Tests
             return writer.ToString();
         }
 
-        /// <summary>The text of a message box (Mono keeps it in the form's msgbox_text).</summary>
-        public static string MessageText(Form box)
-        {
-            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return field == null ? "" : (string)field.GetValue(box);
-        }
-
         public static T Find<T>(Form form, string sName) where T : Control
         {
             return (T)form.Controls.Find(sName, true)[0];
@@ -164,7 +157,7 @@ namespace Tests
             });
         }
 
-        /// <summary>Answers the next message box with OK and hands back its text.</summary>
+        /// <summary>Closes the next message box and hands back its text (Mono keeps it in msgbox_text).</summary>
         public static string[] AnswerMessage()
         {
             string[] sText = new string[1];

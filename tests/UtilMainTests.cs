@@ -43,12 +43,6 @@ namespace Tests
             return oValue;
         }
 
-        /// <summary>Ticks or clears a box as a click does (Mono raises CheckStateChanged from CheckState, not from Checked).</summary>
-        static void tick(Form form, string sName, bool bOn)
-        {
-            Device.Find<CheckBox>(form, sName).CheckState = bOn ? CheckState.Checked : CheckState.Unchecked;
-        }
-
         /// <summary>Answers the next Add/Edit movie or music dialog with sFilename and OK.</summary>
         static void answerFile(string sFilename)
         {
@@ -57,18 +51,6 @@ namespace Tests
                 Device.Find<TextBox>(dialog, "textBox_MovieFilename").Text = sFilename;
                 Device.Find<Button>(dialog, "button_OK").PerformClick();
             });
-        }
-
-        /// <summary>Closes the next message box; sMessage[0] gets its text.</summary>
-        static string[] answerMessage()
-        {
-            string[] sMessage = new string[] { null };
-            Device.Answer(delegate (Form box)
-            {
-                sMessage[0] = Device.MessageText(box);
-                box.Close();
-            });
-            return sMessage;
         }
 
         /// <summary>How often sLine stands in the tools log: waits up to 3 s for nWanted times.</summary>
@@ -162,7 +144,7 @@ namespace Tests
             {
                 Device.Find<TextBox>(dialog, "textBox_AutorunFilename").Text = "\\Tools\\HdmiOut.exe";
                 Device.Find<ComboBox>(dialog, "comboBox_HdmiMode").SelectedIndex = 3;
-                tick(dialog, "checkBox_DviMode", false);
+                Device.Check(dialog, "checkBox_DviMode", false);
                 Device.Find<NumericUpDown>(dialog, "numericUpDown1").Value = 500;
                 Device.Find<Button>(dialog, "button_OK").PerformClick();
             });
@@ -211,7 +193,7 @@ namespace Tests
             clean();
             Form1 form = open();
             ListView list = Device.Find<ListView>(form, "listView_MovieFile");
-            string[] sMessage = answerMessage();
+            string[] sMessage = Device.AnswerMessage();
             Device.Click(form, "button_PlaySelectedMovie");
             Assert.Equal("Please select one movie file", sMessage[0]);
             // '/' in the paths: Mono's process start reads a backslash in the arguments as an escape.
@@ -225,7 +207,7 @@ namespace Tests
             Device.Click(form, "button_MovieEdit");
             list.Items[1].Selected = false;
             list.Items[2].Selected = true;
-            sMessage = answerMessage();
+            sMessage = Device.AnswerMessage();
             Device.Click(form, "button_PlaySelectedMovie");
             Assert.Equal("Selected movie filename is too short.", sMessage[0]);
             Device.Click(form, "button_MovieDelete");
@@ -234,8 +216,8 @@ namespace Tests
             Assert.Equal(new string[] { "1|/Movie/Three.avi" }, rows(list));
 
             Device.Find<NumericUpDown>(form, "numericUpDown_Volume").Value = 4;
-            tick(form, "checkBox_Repeat", true);
-            tick(form, "checkBox_UseFullWindowMode", false);
+            Device.Check(form, "checkBox_Repeat", true);
+            Device.Check(form, "checkBox_UseFullWindowMode", false);
             Device.Find<NumericUpDown>(form, "numericUpDown_StartMovieX").Value = 10;
             Device.Find<NumericUpDown>(form, "numericUpDown_MovieHeight").Value = 240;
             Device.Click(form, "button_SaveMovieOption");
@@ -272,7 +254,7 @@ namespace Tests
             Assert.Equal(new string[] { "1|\\Music\\c.wav" }, rows(list));
 
             Device.Find<NumericUpDown>(form, "numericUpDown_VolumeMusic").Value = 3;
-            tick(form, "checkBox_AutoPlaying", true);
+            Device.Check(form, "checkBox_AutoPlaying", true);
             Device.Find<ComboBox>(form, "comboBox_RepeatMode").SelectedIndex = 2;
             Device.Find<ComboBox>(form, "comboBox_EqualizerMode").SelectedIndex = 4;
             Device.Click(form, "button_MusicPlay");
@@ -290,9 +272,9 @@ namespace Tests
         {
             clean();
             Form1 form = open();
-            tick(form, "checkBox_TurnOff_AutoDeploy_SoftKey", true);
+            Device.Check(form, "checkBox_TurnOff_AutoDeploy_SoftKey", true);
             Assert.Equal(1, value(Registry.CurrentUser, "ControlPanel\\SIP", "TurnOffAutoDeploy"));
-            tick(form, "checkBox_TurnOff_AutoDeploy_SoftKey", false);
+            Device.Check(form, "checkBox_TurnOff_AutoDeploy_SoftKey", false);
             Assert.Equal(0, value(Registry.CurrentUser, "ControlPanel\\SIP", "TurnOffAutoDeploy"));
             Device.Click(form, "button_ChangeKeySize");
             Device.Click(form, "button_FontSetting");
@@ -311,8 +293,8 @@ namespace Tests
         {
             clean();
             Form1 form = open();
-            tick(form, "checkBox_UseFtpEnabled", true);
-            tick(form, "checkBox_UploadAnonymousUser", true);
+            Device.Check(form, "checkBox_UseFtpEnabled", true);
+            Device.Check(form, "checkBox_UploadAnonymousUser", true);
             Device.Find<NumericUpDown>(form, "numericUpDown_FtpIdleTimeOut").Value = 600;
             Device.Find<TextBox>(form, "textBox_DefaultFtpFolder").Text = "\\Temp";
             Device.Find<TextBox>(form, "textBox_DefaultFtpUser").Text = "admin";
@@ -340,7 +322,7 @@ namespace Tests
             Form1 form = open();
             NumericUpDown period = Device.Find<NumericUpDown>(form, "numericUpDown_TimeSyncPeriod");
             Assert.False(period.Enabled);
-            tick(form, "checkBox_UseNetworkTimeSync", true);
+            Device.Check(form, "checkBox_UseNetworkTimeSync", true);
             Assert.True(period.Enabled);
             period.Value = 60;
             Device.Click(form, "button_Close");
@@ -383,7 +365,7 @@ namespace Tests
 
             Process lcdOff = Process.Start("/Tools/LcdOff.exe");
             logged("LcdOff.exe \n", 1);
-            tick(form, "checkBox_UseScreenSaver", true);
+            Device.Check(form, "checkBox_UseScreenSaver", true);
             Device.Find<NumericUpDown>(form, "numericUpDown_ScreenSaveWaitTime").Value = 30;
             Device.Click(form, "button_Close");
             Assert.True(lcdOff.WaitForExit(3000));
@@ -408,7 +390,7 @@ namespace Tests
             Assert.Equal(2, logged("CeVncServer.exe \n", 2));
             Assert.Equal(2, logged("CeVncConfig.exe \n", 2));
 
-            tick(form, "checkBox_SavingFormat", true);
+            Device.Check(form, "checkBox_SavingFormat", true);
             Device.Click(form, "button_RunScreenCaptureExe");
             Assert.Equal(1, value(Registry.CurrentUser, "GALVEFEN\\Capture", "SaveFormat"));
             Device.Click(form, "button_RunRotator");
@@ -422,16 +404,16 @@ namespace Tests
         {
             clean();
             Form1 form = open();
-            tick(form, "checkBox_CamTopMost", false);
+            Device.Check(form, "checkBox_CamTopMost", false);
             Device.Find<ComboBox>(form, "comboBox_SavingDrive").SelectedIndex = 2;
             Device.Find<NumericUpDown>(form, "numericUpDown_CamWidth").Value = 320;
             Device.Find<ComboBox>(form, "comboBox_StartCH").SelectedIndex = 3;
             Device.Find<NumericUpDown>(form, "numericUpDown_ChChangeInterval").Value = 9;
-            tick(form, "checkBox_ValidCH2", false);
+            Device.Check(form, "checkBox_ValidCH2", false);
             Device.Find<NumericUpDown>(form, "numericUpDown_MaxCameraSavingTime").Value = 120;
-            tick(form, "checkBox_UsePalCamera", true);
+            Device.Check(form, "checkBox_UsePalCamera", true);
             Assert.False(Device.Find<Button>(form, "button_StreamingSetting").Enabled);
-            tick(form, "checkBox_UseStreaming", true);
+            Device.Check(form, "checkBox_UseStreaming", true);
             Assert.True(Device.Find<Button>(form, "button_StreamingSetting").Enabled);
             Device.Answer(delegate (Form dialog)
             {
@@ -473,9 +455,9 @@ namespace Tests
             clean();
             Form1 form = open();
             Device.Find<RadioButton>(form, "radioButton_100mAdvertiseMode").Checked = true;
-            tick(form, "checkBox_UseFTDI_USBConverter", true);
-            tick(form, "checkBox_UseAx88772B_C", true);
-            tick(form, "checkBox_UseCP210x_ZigBeeModule", true);
+            Device.Check(form, "checkBox_UseFTDI_USBConverter", true);
+            Device.Check(form, "checkBox_UseAx88772B_C", true);
+            Device.Check(form, "checkBox_UseCP210x_ZigBeeModule", true);
             Device.Find<NumericUpDown>(form, "numericUpDown_DefaultZigBeeComPort").Value = 5;
             Device.Click(form, "button_Close");
             string sFtdi = "Drivers\\USB\\ClientDrivers\\FTDI_DEVICE";
@@ -495,9 +477,9 @@ namespace Tests
             Assert.True(Device.Find<NumericUpDown>(form, "numericUpDown_DefaultZigBeeComPort").Enabled);
             Assert.Equal(5, Device.Find<NumericUpDown>(form, "numericUpDown_DefaultZigBeeComPort").Value);
             Device.Find<RadioButton>(form, "radioButton_1GAdvertiseMode").Checked = true;
-            tick(form, "checkBox_UseFTDI_USBConverter", false);
-            tick(form, "checkBox_UseAx88772B_C", false);
-            tick(form, "checkBox_UseCP210x_ZigBeeModule", false);
+            Device.Check(form, "checkBox_UseFTDI_USBConverter", false);
+            Device.Check(form, "checkBox_UseAx88772B_C", false);
+            Device.Check(form, "checkBox_UseCP210x_ZigBeeModule", false);
             Device.Click(form, "button_Close");
             Assert.Equal(new object[] { 1, null, null, null, null }, new object[] {
                 value(Registry.LocalMachine, "Comm\\GMAC\\Parms", "PhyAdvertiseType"), value(Registry.LocalMachine, sFtdi, "Dll"),
@@ -518,11 +500,11 @@ namespace Tests
             Form1 form = open();
             CheckBox checkNand = Device.Find<CheckBox>(form, "checkBox_CheckNandFlash");
             Assert.False(checkNand.Enabled);
-            tick(form, "checkBox_UseAutoRecoverySDImage", true);
+            Device.Check(form, "checkBox_UseAutoRecoverySDImage", true);
             Assert.True(checkNand.Enabled);
             Assert.True(Device.Find<CheckBox>(form, "checkBox_RetryPowerDownDuringRecovery").Enabled);
-            tick(form, "checkBox_CheckNandFlash", true);
-            tick(form, "checkBox_RetryPowerDownDuringRecovery", true);
+            Device.Check(form, "checkBox_CheckNandFlash", true);
+            Device.Check(form, "checkBox_RetryPowerDownDuringRecovery", true);
             List<int> before = running("RecoverySetting.exe");
             Device.Click(form, "button_RunReverySetting");
             List<int> started = new List<int>();
@@ -539,9 +521,9 @@ namespace Tests
             Assert.True(File.Exists(Device.Card + "/_ArsnChk.ars"));
             Assert.True(File.Exists(Device.Card + "/_ArsDet_.ars"));
 
-            tick(form, "checkBox_UseAutoRecoverySDImage", false);
+            Device.Check(form, "checkBox_UseAutoRecoverySDImage", false);
             Assert.False(checkNand.Enabled);
-            tick(form, "checkBox_CheckNandFlash", false);
+            Device.Check(form, "checkBox_CheckNandFlash", false);
             Device.Click(form, "button_Close");
             Assert.False(File.Exists(Device.Card + "/_ARSUSE_.ARS"));
             Assert.False(File.Exists(Device.Card + "/_ArsnChk.ars"));
@@ -549,10 +531,10 @@ namespace Tests
 
             Device.Remove();
             form = open();
-            string[] sMessage = answerMessage();
-            tick(form, "checkBox_UseAutoRecoverySDImage", true);
+            string[] sMessage = Device.AnswerMessage();
+            Device.Check(form, "checkBox_UseAutoRecoverySDImage", true);
             Assert.Equal("Please Insert SD Memory Card.", sMessage[0]);
-            sMessage = answerMessage();
+            sMessage = Device.AnswerMessage();
             Device.Click(form, "button_Close");
             Assert.Equal("Please Insert SD Memory Card.", sMessage[0]);
             Assert.False(File.Exists(Device.Card + "/_ARSUSE_.ARS"));
@@ -568,8 +550,8 @@ namespace Tests
             Device.Click(form, "button_AutoRun_Add");
             Device.Find<NumericUpDown>(form, "numericUpDown_Volume").Value = 9;
             Device.Find<NumericUpDown>(form, "numericUpDown_VolumeMusic").Value = 9;
-            tick(form, "checkBox_SavingFormat", true);
-            tick(form, "checkBox_CamButtonShow", true);
+            Device.Check(form, "checkBox_SavingFormat", true);
+            Device.Check(form, "checkBox_CamButtonShow", true);
             Device.Click(form, "button_Close");
             Assert.True(form.IsDisposed);
             Assert.Equal("[AutoRun]", File.ReadAllLines("/AutoRun.inf")[0]);
