@@ -698,10 +698,10 @@ namespace UtilMain
             strRunFile = string.Format(@"\Tools\RecoverySetting.exe");
             if (System.IO.File.Exists(strRunFile))
             {
-                bool bShowedMsg = getAndSaveAutoRecoverySDImage();
-                getAndSaveCheckNandFlash(bShowedMsg, 0);
-                getAndSaveCheckNandFlash(bShowedMsg, 1);
-                bOldAutoRecoverySDImage = checkBox_UseAutoRecoverySDImage.Checked;
+                bool bOldAutoRecoverySDImage = getAndSaveAutoRecoverySDImage();
+                getAndSaveCheckNandFlash(bOldAutoRecoverySDImage, 0);
+                getAndSaveCheckNandFlash(bOldAutoRecoverySDImage, 1);
+                this.bOldAutoRecoverySDImage = checkBox_UseAutoRecoverySDImage.Checked;
                 bOldCheckNandFlash = checkBox_CheckNandFlash.Checked;
 			    bOldCheckPowerOffDuringRecovery = checkBox_RetryPowerDownDuringRecovery.Checked;
                 Process.Start(strRunFile, "");
