@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -84,6 +85,20 @@ namespace Tests
         public static T Find<T>(Form form, string sName) where T : Control
         {
             return (T)form.Controls.Find(sName, true)[0];
+        }
+
+        /// <summary>The list's rows, cells joined by '|'.</summary>
+        public static string[] Rows(ListView list)
+        {
+            List<string> sRows = new List<string>();
+            foreach (ListViewItem item in list.Items)
+            {
+                List<string> sCells = new List<string>();
+                foreach (ListViewItem.ListViewSubItem sub in item.SubItems)
+                    sCells.Add(sub.Text);
+                sRows.Add(string.Join("|", sCells.ToArray()));
+            }
+            return sRows.ToArray();
         }
 
         /// <summary>Ticks or clears a check box as a click does (Mono's Checked setter raises no CheckStateChanged).</summary>

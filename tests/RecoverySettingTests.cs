@@ -50,10 +50,7 @@ namespace Tests
 
         static string[] items(Form1 form, string sListView)
         {
-            List<string> list = new List<string>();
-            foreach (ListViewItem item in Device.Find<ListView>(form, sListView).Items)
-                list.Add(item.SubItems.Count > 1 ? item.Text + "|" + item.SubItems[1].Text : item.Text);
-            return list.ToArray();
+            return Device.Rows(Device.Find<ListView>(form, sListView));
         }
 
         static void select(Form1 form, string sListView, int nIndex)

@@ -90,20 +90,6 @@ namespace Tests
                 Device.Find<CheckBox>(form, "checkBox_ValidCH3").Checked, Device.Find<CheckBox>(form, "checkBox_ValidCH4").Checked);
         }
 
-        /// <summary>The list's rows, cells joined by '|'.</summary>
-        static string[] rows(ListView list)
-        {
-            List<string> sRows = new List<string>();
-            foreach (ListViewItem item in list.Items)
-            {
-                List<string> sCells = new List<string>();
-                foreach (ListViewItem.ListViewSubItem sub in item.SubItems)
-                    sCells.Add(sub.Text);
-                sRows.Add(string.Join("|", sCells.ToArray()));
-            }
-            return sRows.ToArray();
-        }
-
         [Fact]
         public void LoadShowsSavedSettings()
         {
@@ -159,7 +145,7 @@ namespace Tests
             Device.AnswerButton("OK");
             Device.Click(form, "button_AutoRun_Add");
             Assert.Equal(new string[] { "[AutoRun]|\\Tools\\HdmiOut.exe|Mode=3 Dvi=0|500", "[AutoRun2]|\\Tools\\ScreenRotate.exe|Mode=180|0",
-                "[AutoRun3]|\\SmartScada\\Runtime\\CompactMain.exe||0" }, rows(list));
+                "[AutoRun3]|\\SmartScada\\Runtime\\CompactMain.exe||0" }, Device.Rows(list));
 
             list.Items[1].Selected = true;
             int nShown = -1;
@@ -175,7 +161,7 @@ namespace Tests
             list.Items[0].Selected = true;
             Device.Click(form, "button_AutoRun_Delete");
             string[] sExpected = new string[] { "[AutoRun]|\\Tools\\ScreenRotate.exe|Mode=180|1000", "[AutoRun2]|\\SmartScada\\Runtime\\CompactMain.exe||0" };
-            Assert.Equal(sExpected, rows(list));
+            Assert.Equal(sExpected, Device.Rows(list));
 
             Device.Click(form, "button_SaveToInfFile");
             Assert.Equal(new string[] { "[AutoRun]", "Open=\\Tools\\ScreenRotate.exe", "CmdLine=Mode=180", "Sleep=1000", "[AutoRun2]", "Open=\\SmartScada\\Runtime\\CompactMain.exe" },
@@ -183,7 +169,7 @@ namespace Tests
             form.Close();
             form = open();
             sExpected[1] = "[AutoRun2]|\\SmartScada\\Runtime\\CompactMain.exe||";
-            Assert.Equal(sExpected, rows(Device.Find<ListView>(form, "listView_AutoRun")));
+            Assert.Equal(sExpected, Device.Rows(Device.Find<ListView>(form, "listView_AutoRun")));
             form.Close();
         }
 
@@ -213,7 +199,7 @@ namespace Tests
             Device.Click(form, "button_MovieDelete");
             list.Items[0].Selected = true;
             Device.Click(form, "button_MovieDelete");
-            Assert.Equal(new string[] { "1|/Movie/Three.avi" }, rows(list));
+            Assert.Equal(new string[] { "1|/Movie/Three.avi" }, Device.Rows(list));
 
             Device.Find<NumericUpDown>(form, "numericUpDown_Volume").Value = 4;
             Device.Check(form, "checkBox_Repeat", true);
@@ -251,7 +237,7 @@ namespace Tests
             list.Items[1].Selected = false;
             list.Items[0].Selected = true;
             Device.Click(form, "button_MusicDelete");
-            Assert.Equal(new string[] { "1|\\Music\\c.wav" }, rows(list));
+            Assert.Equal(new string[] { "1|\\Music\\c.wav" }, Device.Rows(list));
 
             Device.Find<NumericUpDown>(form, "numericUpDown_VolumeMusic").Value = 3;
             Device.Check(form, "checkBox_AutoPlaying", true);
@@ -577,7 +563,7 @@ namespace Tests
                 sInf += string.Format("[autorun{0}]\nOpen=\\S{0}.exe\n", i);
             File.WriteAllText("/AutoRun.inf", sInf);
             Form1 form = open();
-            string[] sRows = rows(Device.Find<ListView>(form, "listView_AutoRun"));
+            string[] sRows = Device.Rows(Device.Find<ListView>(form, "listView_AutoRun"));
             Assert.Equal(10, sRows.Length);
             Assert.Equal("[AutoRun]|\\A.exe||100", sRows[0]);
             Assert.Equal("[AutoRun2]|\\C.exe|-x|", sRows[1]);
