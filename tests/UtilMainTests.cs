@@ -189,7 +189,7 @@ namespace Tests
                 Device.Click(form, "button_MovieAdd");
             }
             list.Items[1].Selected = true;
-            answerFile("/Movie/Three.avi");
+            answerFile("/Movie/Movie Three.avi");
             Device.Click(form, "button_MovieEdit");
             list.Items[1].Selected = false;
             list.Items[2].Selected = true;
@@ -199,7 +199,7 @@ namespace Tests
             Device.Click(form, "button_MovieDelete");
             list.Items[0].Selected = true;
             Device.Click(form, "button_MovieDelete");
-            Assert.Equal(new string[] { "1|/Movie/Three.avi" }, Device.Rows(list));
+            Assert.Equal(new string[] { "1|/Movie/Movie Three.avi" }, Device.Rows(list));
 
             Device.Find<NumericUpDown>(form, "numericUpDown_Volume").Value = 4;
             Device.Check(form, "checkBox_Repeat", true);
@@ -208,7 +208,7 @@ namespace Tests
             Device.Find<NumericUpDown>(form, "numericUpDown_MovieHeight").Value = 240;
             Device.Click(form, "button_SaveMovieOption");
             string sKey = "GALVEFEN\\Movie";
-            Assert.Equal("/Movie/Three.avi", value(Registry.CurrentUser, sKey, "filename0"));
+            Assert.Equal("/Movie/Movie Three.avi", value(Registry.CurrentUser, sKey, "filename0"));
             Assert.Null(value(Registry.CurrentUser, sKey, "filename1"));
             Assert.Equal(new object[] { 4, 1, 0, 0, 10, 240 }, new object[] { value(Registry.CurrentUser, sKey, "Volume"), value(Registry.CurrentUser, sKey, "RepeatMode"),
                 value(Registry.CurrentUser, sKey, "TopMost"), value(Registry.CurrentUser, sKey, "DisplayMode"), value(Registry.CurrentUser, sKey, "StartX"), value(Registry.CurrentUser, sKey, "Height") });
@@ -217,7 +217,9 @@ namespace Tests
             Assert.Contains("MoviePlayer.exe /R\n", Device.ToolsLog("MoviePlayer.exe /R"));
             list.Items[0].Selected = true;
             Device.Click(form, "button_PlaySelectedMovie");
-            Assert.Contains("MoviePlayer.exe /Movie/Three.avi /R\n", Device.ToolsLog("Three.avi"));
+            Assert.Contains("MoviePlayer.exe /Movie/Movie Three.avi /R\n", Device.ToolsLog("Three.avi"));
+            // The path, spaces and all, is one argument.
+            Assert.Contains("\0/Movie/Movie Three.avi\0/R\0", File.ReadAllText("/proc/" + running("Three.avi")[0] + "/cmdline"));
             form.Close();
         }
 
@@ -320,6 +322,14 @@ namespace Tests
             Registry.LocalMachine.DeleteSubKeyTree("Services\\TIMESVC");
             Device.Click(form, "button_Close");
             Assert.Null(Registry.LocalMachine.OpenSubKey("Services\\TIMESVC"));
+
+            // One month is over 2^31 ms.
+            form = open();
+            Device.Find<NumericUpDown>(form, "numericUpDown_TimeSyncPeriod").Value = 43200;
+            Device.Click(form, "button_Close");
+            form = open();
+            Assert.Equal(43200, Device.Find<NumericUpDown>(form, "numericUpDown_TimeSyncPeriod").Value);
+            form.Close();
         }
 
         [Fact]

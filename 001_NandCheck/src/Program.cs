@@ -12,7 +12,7 @@ namespace NandCheck
         /// NandCheck [initMode]: runs at start-up. Where the card holds the recovery set-up and the
         /// NAND size check fails, the system is reset into the recovery.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main(string[] args)
         {
             if (args.Length > 0)

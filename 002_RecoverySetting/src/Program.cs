@@ -13,7 +13,7 @@ namespace RecoverySetting
 		/// <summary>
 		/// RecoverySetting.exe [runMode [autoRun]]
 		/// </summary>
-		[MTAThread]
+		[STAThread]
 		static void Main(string[] args)
 		{
 			try

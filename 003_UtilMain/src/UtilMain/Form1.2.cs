@@ -65,8 +65,8 @@ namespace UtilMain
             }
             catch { }
 
-            textBox_DefaultFtpFolder.Text = "\temp";
-            sValue = RegistryTool.LoadConfig(Registry.LocalMachine, @"COMM", @"FTPD", @"DefaultDir", @"");
+            textBox_DefaultFtpFolder.Text = @"\temp";
+            sValue = RegistryTool.LoadConfig(Registry.LocalMachine, @"COMM", @"FTPD", @"DefaultDir", @"\temp");
             try
             {
                 textBox_DefaultFtpFolder.Text = sValue;
@@ -201,7 +201,8 @@ namespace UtilMain
             {
                 try
                 {
-                    uint nTemp = Convert.ToUInt32(sValue);
+                    // The DWORD reads back signed, e.g. one month (2,592,000,000 ms) as -1,702,967,296.
+                    uint nTemp = (uint)Convert.ToInt32(sValue);
                     // Integer division truncates, e.g. 1,209,600,000 ms / 60000 = 20160 minutes
                     // (14 days).
                     nTemp /= 60000; // millisecond => minute

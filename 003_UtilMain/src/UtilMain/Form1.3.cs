@@ -404,8 +404,7 @@ namespace UtilMain
             {
                 if (File.Exists(sSDFileFolder))
                     return false;
-                // File.Create returns an open FileStream that is not closed here.
-                File.Create(sSDFileFolder);
+                File.Create(sSDFileFolder).Close();
             }
             else
             {
@@ -457,7 +456,7 @@ namespace UtilMain
             {
                 if (File.Exists(sSDFileFolder))
                     return;
-                File.Create(sSDFileFolder);
+                File.Create(sSDFileFolder).Close();
             }
             else
             {
@@ -651,9 +650,9 @@ namespace UtilMain
 
             if (File.Exists(sUrl))
             {
-                // The filename is passed unquoted in front of /R, so a path with spaces would
-                // reach the player as several arguments.
-                sParam = string.Format("{0} /R", item.SubItems[1].Text);
+                // The filename is quoted in front of /R, so a path with spaces reaches the player
+                // as one argument.
+                sParam = string.Format("\"{0}\" /R", item.SubItems[1].Text);
                 Process.Start(sUrl, sParam);
             }
         }
@@ -674,11 +673,13 @@ namespace UtilMain
                 ListViewItem item = listView_MovieFile.Items[i];
                 if (item.SubItems[1].Text.Length < 5)
                 {
+                    RegistryTool.DeleteSubKeyValue(Registry.CurrentUser, "GALVEFEN", "Movie",
+                        string.Format("filename{0}", i));
                     continue;
                 }
 
                 // The key uses the row index i, so a skipped short name leaves a gap in the
-                // numbering, and the value from an earlier save under that key stays in place.
+                // numbering; the value from an earlier save under that key is removed above.
                 sKeyName = string.Format("filename{0}", i);
                 RegistryTool.SaveConfig(Registry.CurrentUser, "GALVEFEN", "Movie",
                     sKeyName, item.SubItems[1].Text);

@@ -23,6 +23,7 @@ namespace UtilMain
                 ListViewItem lvi = listView_MusicFile.Items[i];
                 if( lvi.SubItems[1].Text.Length < 5 ) 
                 {
+                    Galvefen.RegistryTool.DeleteSubKeyValue(Registry.CurrentUser, "GALVEFEN", "Music", string.Format("filename{0}", i));
                     continue;
                 }
                 strValueName = string.Format("filename{0}", i);

@@ -8,7 +8,7 @@ namespace UtilMain
         /// <summary>
         /// 해당 응용 프로그램의 주 진입점입니다.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             // Runs Form1 as the main window until it closes.
