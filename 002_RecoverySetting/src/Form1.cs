@@ -875,6 +875,8 @@ namespace RecoverySetting
 					regName = regSubkey + "\\" + subkeyNames[i];
 				subkeyRk[i] = getNeededRegistryKeyVal(regType, regName, false);
 				registerySubKeySave(regType, subkeyRk[i], regName, writer);
+				if(subkeyRk[i] != null)
+					subkeyRk[i].Close();
 			}
 		}
 		//
@@ -992,15 +994,22 @@ namespace RecoverySetting
 
 			getNeededSaveDataPath(mainPath, regType, ref filename);
 			NetTools.CommaTextWriter writer = new NetTools.CommaTextWriter(filename);
+			bool bSaved = false;
 			try
 			{
 				registerySubKeySave(regType, rk, regSubkey, writer);
+				bSaved = true;
 			}
 			catch
 			{
 			}
 			writer.Close();
 			rk.Close();
+			if(bSaved == false)
+			{
+				showErrorMessage("Registry data save error.", filename);
+				return;
+			}
 			Sha1ToolsClass.getRegFileSha1AndSaveToFile(filename);
 			showLabelProcessData("Status : " + getRegistryStringName(regType) + "Registry data saved...");
 		}
@@ -1045,6 +1054,8 @@ namespace RecoverySetting
 		{
 			try
 			{
+				if(rVal.Length != bByte.Length)
+					return false;
 				for(int i = 0; i < bByte.Length; i++)
 					if(rVal[i] != bByte[i])
 						return false;
@@ -1061,6 +1072,8 @@ namespace RecoverySetting
 		{
 			try
 			{
+				if(rVal.Length != sString.Length)
+					return false;
 				for(int i = 0; i < sString.Length; i++)
 					if(	rVal[i] != sString[i] )
 						return false;
@@ -1115,48 +1128,54 @@ namespace RecoverySetting
 			
 			int nVal;
 
-			switch(typeNum)
+			try
 			{
-				case 0: // int
-					if(sData == null)
+				switch(typeNum)
+				{
+					case 0: // int
+						if(sData == null)
+							break;
+						nVal = Convert.ToInt32(sData);
+						if(vo != null)
+							if(vo.GetType() == typeof(System.Int32))
+								if((int)vo == nVal)
+									break;
+						rk.SetValue(name, nVal);
 						break;
-					nVal = Convert.ToInt32(sData);
-					if(vo != null)
-						if(vo.GetType() == typeof(System.Int32))
-							if((int)vo == nVal)
-								break;
-					rk.SetValue(name, nVal);
-					break;
-				case 1:	// string
-					if(sData == null)
+					case 1:	// string
+						if(sData == null)
+							break;
+						if(vo != null)
+							if(vo.GetType() == typeof(System.String))
+								if((string)vo == sData)
+									break;
+						rk.SetValue(name, sData);
 						break;
-					if(vo != null)
-						if(vo.GetType() == typeof(System.String))
-							if((string)vo == sData)
-								break;
-					rk.SetValue(name, sData);
-					break;
-				case 2:	// byte[]
-					if(bByte == null )
+					case 2:	// byte[]
+						if(bByte == null )
+							break;
+						if(vo != null)
+							if(vo.GetType() == typeof(System.Byte[]))
+								if(isEqualData((byte[])vo, bByte) == true)
+									break;
+						rk.SetValue(name, bByte);
 						break;
-					if(vo != null)
-						if(vo.GetType() == typeof(System.Byte[]))
-							if(isEqualData((byte[])vo, bByte) == true)
-								break;
-					rk.SetValue(name, bByte);
-					break;
-				case 3:	// string[]
-					if(sString == null)
+					case 3:	// string[]
+						if(sString == null)
+							break;
+						if(vo != null)
+							if(vo.GetType() == typeof(System.String[]))
+								if(isEqualData((string[])vo, sString) == true)
+									break;
+						rk.SetValue(name, sString);
 						break;
-					if(vo != null)
-						if(vo.GetType() == typeof(System.String[]))
-							if(isEqualData((string[])vo, sString) == true)
-								break;
-					rk.SetValue(name, sString);
-					break;
+				}
+				rk.Flush();
 			}
-			rk.Flush();
-			rk.Close();
+			finally
+			{
+				rk.Close();
+			}
 		}
 		//
 		private void showErrorMessage(string text, string filename)
@@ -1263,41 +1282,49 @@ namespace RecoverySetting
 				else
 					block.GetString(ref sData);
 
-				typeNum = Convert.ToInt32(sTypeNum);
-				switch(typeNum)
+				// A malformed line is skipped, as an empty one is.
+				try
 				{
-					case 2:	// byteData
-						length = Convert.ToInt32(sData);
-						if( length >= 0)
-						{
-							byteBuf = new byte[length];
-							for(int i = 0; i < length; i++)
+					typeNum = Convert.ToInt32(sTypeNum);
+					switch(typeNum)
+					{
+						case 2:	// byteData
+							length = Convert.ToInt32(sData);
+							if( length >= 0)
 							{
-								if( block.IsEOS() )		// End of String
-									byteBuf[i] = 0;
-								else
-									block.GetBYTE(ref byteBuf[i]);
+								byteBuf = new byte[length];
+								for(int i = 0; i < length; i++)
+								{
+									if( block.IsEOS() )		// End of String
+										byteBuf[i] = 0;
+									else
+										block.GetBYTE(ref byteBuf[i]);
+								}
 							}
-						}
-						else
-							byteBuf = null;
-						break;
-					case 3: // stringData
-						length = Convert.ToInt32(sData);
-						if( length >= 0)
-						{
-							strBuf = new string[length];
-							for(int i = 0; i < length; i++)
+							else
+								byteBuf = null;
+							break;
+						case 3: // stringData
+							length = Convert.ToInt32(sData);
+							if( length >= 0)
 							{
-								if( block.IsEOS() )		// End of String
-									strBuf[i] = "";
-								else
-									block.GetString(ref strBuf[i]);
+								strBuf = new string[length];
+								for(int i = 0; i < length; i++)
+								{
+									if( block.IsEOS() )		// End of String
+										strBuf[i] = "";
+									else
+										block.GetString(ref strBuf[i]);
+								}
 							}
-						}
-						else
-							strBuf = null;
-						break;
+							else
+								strBuf = null;
+							break;
+					}
+				}
+				catch
+				{
+					continue;
 				}
 
 				try
